@@ -51,7 +51,7 @@ namespace GalveLor.Wavesque {
             double one40 = 1 / frequency; // [s]
             double t = one40 / step;
 
-            if (t < 0) {
+            if (t < 0 || double.IsInfinity(t)) {
                 return 0;
             }
 
