@@ -2,8 +2,9 @@ using System;
 using GalveLor.Wavesque;
 
 double[] x, y;
+Sinusoidesque sine = new Sinusoidesque(0.125, 1.0, 1.0, 0.0);
 
-Sinusoidesque.Synchronized(new Sinusoidesque(0.125, 1.0, 1.0, 0.0)).GetValues(8, out x, out y);
+Sinusoidesque.Synchronized(sine).GetValues(8, out x, out y);
 Print("Sine (synchronized)", x, y);
 
 new Squaresque(0.125, 1.0, 1.0, 0.0).GetValues(8, out x, out y, 1.0 / 16);
@@ -15,10 +16,10 @@ Print("Triangle (default step and points)", x, y);
 new SawToothesque(0.125, 1.0, 1.0, 0.0).GetValues(8, out x, out y);
 Print("Sawtooth", x, y);
 
-new Sinusoidesque(0.125, 1.0, 1.0, 0.0).ToHalfWaveRectification(8, out x, out y);
+sine.ToHalfWaveRectification(8, out x, out y);
 Print("Half-wave rectified sine", x, y);
 
-new Sinusoidesque(0.125, 1.0, 1.0, 0.0).ToFullWaveRectification(8, out x, out y);
+sine.ToFullWaveRectification(8, out x, out y);
 Print("Full-wave rectified sine", x, y);
 
 static void Print(string label, double[] x, double[] y) {
