@@ -1,3 +1,5 @@
+using System;
+
 namespace GalveLor.Wavesque {
     /*
      * Concepto:
@@ -38,7 +40,7 @@ namespace GalveLor.Wavesque {
         public static double GetStepDefaultValue(double frequency) {
             double nyquistRate = NyquistRate(frequency);
 
-            return 1.0 / (frequency * nyquistRate);
+            return 1.0 / Math.Max(frequency * nyquistRate, Math.Abs(nyquistRate));
         }
 
         /// <summary>
