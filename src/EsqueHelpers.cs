@@ -50,8 +50,8 @@ namespace GalveLor.Wavesque {
         /// <param name="step">resolution</param>
         /// <returns>Number of points</returns>
         public static uint GetNumberOfPointsDefault(double frequency, double step) {
-            double one40 = 1 / frequency; // [s]
-            double t = one40 / step;
+            double period = 1 / frequency; // [s]
+            double t = period / step;
 
             if (t < 0 || double.IsInfinity(t)) {
                 return 0;
