@@ -13,7 +13,7 @@ namespace GalveLor.Wavesque {
      *      d = 2.0 * PI * f
      * es el desfase angular por segundo
      * 
-     * Usando la fase podemos poner los t = 0 sin que $ins = 0
+     * Usando la fase podemos poner los t = 0 sin que sin = 0
      * (e.g. sin(angularSpeed * t + phase)
      * 
      */
